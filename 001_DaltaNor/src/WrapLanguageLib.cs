@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.IO;
+using System.Text;
 using System.Windows.Forms;
 
 using DaltaNor;
@@ -11,12 +14,32 @@ namespace DaltaNor
         // Variables
         static IntPtr m_hLangLib = (IntPtr)0;
         static string m_strLangLib = null;
+        // Original text -> its line number in the library and its translation
+        static Dictionary<string, KeyValuePair<int, string>> m_texts = new Dictionary<string, KeyValuePair<int, string>>();
 
         // Methods
+        /// <summary>
+        /// Loads LangLib.txt from the program's folder: UTF-8, one original=translation pair a
+        /// line, a text's id being its line number. Without the file every text stays as designed.
+        /// </summary>
         public static void Init()
         {
+            m_strLangLib = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LangLib.txt");
+            m_texts.Clear();
+            if (!File.Exists(m_strLangLib))
+                return;
+
+            string[] lines = File.ReadAllLines(m_strLangLib, Encoding.UTF8);
+            for (int i = 0; i < lines.Length; i++)
+            {
+                int iSep = lines[i].IndexOf('=');
+                if (iSep > 0)
+                    m_texts[lines[i].Substring(0, iSep)] =
+                        new KeyValuePair<int, string>(i + 1, lines[i].Substring(iSep + 1));
+            }
         }
         /// <summary>
+        /// Unloads the texts, so later lookups keep the design-time texts.
         /// Can be called repeatedly: the handle is reset to zero afterwards, so a second call skips
         /// FreeLibrary.
         /// </summary>
@@ -25,6 +48,7 @@ namespace DaltaNor
             if (m_hLangLib != (IntPtr)(int)0)
                 Module1.FreeLibrary(m_hLangLib);
             m_hLangLib = (IntPtr)0;
+            m_texts.Clear();
         }
         /// <summary>
         /// Changes all texts in form and controls to local language
@@ -260,15 +284,13 @@ namespace DaltaNor
         public LocalizedDisplayName(string key)
             : base()
         {
-            // Translated once when the attribute is constructed; later reads return that text
-            // unless the setter replaces it.
+            // Translated once when the attribute is constructed; later reads return that text.
             strKey = LangDllWrapper.NetReplaceLanguage(key);
         }
 
         public override string DisplayName
         {
             get { return strKey; }
-            set { strKey = value; }
         }
     }
 }
