@@ -83,7 +83,8 @@ namespace DaltaNor
 namespace DaltaNor
 {
     /// <summary>
-    /// Shows a double with a seconds suffix in the property grid. Only ConvertTo is overridden.
+    /// Shows a double with a seconds suffix in the property grid; ConvertFrom parses that text
+    /// back, with or without the suffix.
     /// </summary>
     public class CTimeValueConverter : TypeConverter
     {
@@ -103,6 +104,23 @@ namespace DaltaNor
             if (sourceType == typeof(string))
                 return true;
             return base.CanConvertFrom(context, sourceType);
+        }
+        public override object ConvertFrom(ITypeDescriptorContext context,
+            System.Globalization.CultureInfo culture, object value)
+        {
+            return ParseValue((string)value, "s");
+        }
+        /// <summary>
+        /// Parses the text that ConvertTo shows, with or without the unit, in the same culture
+        /// (the current thread's). Text that is no number throws a FormatException, which the
+        /// grid reports, keeping the old value.
+        /// </summary>
+        static internal object ParseValue(string strText, string strUnit)
+        {
+            strText = strText.Trim();
+            if (strText.EndsWith(strUnit))
+                strText = strText.Substring(0, strText.Length - strUnit.Length);
+            return double.Parse(strText);
         }
         // convert the value (to be displayed in property grid)
         public override object ConvertTo(ITypeDescriptorContext context,
@@ -142,6 +160,11 @@ namespace DaltaNor
                 return true;
             return base.CanConvertFrom(context, sourceType);
         }
+        public override object ConvertFrom(ITypeDescriptorContext context,
+            System.Globalization.CultureInfo culture, object value)
+        {
+            return CTimeValueConverter.ParseValue((string)value, "");
+        }
         // convert the value (to be displayed in property grid)
         public override object ConvertTo(ITypeDescriptorContext context,
             System.Globalization.CultureInfo culture, object value, Type destinationType)
@@ -176,6 +199,11 @@ namespace DaltaNor
                 return true;
             return base.CanConvertFrom(context, sourceType);
         }
+        public override object ConvertFrom(ITypeDescriptorContext context,
+            System.Globalization.CultureInfo culture, object value)
+        {
+            return CTimeValueConverter.ParseValue((string)value, "m");
+        }
         // convert the value (to be displayed in property grid)
         public override object ConvertTo(ITypeDescriptorContext context,
             System.Globalization.CultureInfo culture, object value, Type destinationType)
@@ -209,6 +237,11 @@ namespace DaltaNor
             if (sourceType == typeof(string))
                 return true;
             return base.CanConvertFrom(context, sourceType);
+        }
+        public override object ConvertFrom(ITypeDescriptorContext context,
+            System.Globalization.CultureInfo culture, object value)
+        {
+            return CTimeValueConverter.ParseValue((string)value, "kg");
         }
         // convert the value (to be displayed in property grid)
         public override object ConvertTo(ITypeDescriptorContext context,

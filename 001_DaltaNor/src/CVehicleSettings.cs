@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Reflection;
@@ -1564,6 +1565,41 @@ namespace DaltaNor
             {
                 m_dSuspDampingArr.SetValue(value, 19);
             }
+        }
+    }
+
+    /// <summary>
+    /// The grid's rows of a CVehicleSettings, sorted by PropertySorter: all general rows, and of
+    /// the per-axle rows only those of the first iNrOfAxles axles (at most the 10 exposed): the
+    /// wheelbases between them, and two suspension slots (left, right) per axle.
+    /// </summary>
+    public class VehicleSettingsClassConverter : PropertySorter
+    {
+        public override PropertyDescriptorCollection GetProperties(ITypeDescriptorContext context,
+           object value, Attribute[] attributes)
+        {
+            int iNrOfAxles = Math.Min(((CVehicleSettings)value).m_iNrOfAxles, 10);
+            PropertyDescriptorCollection rows = new PropertyDescriptorCollection(null);
+
+            foreach (PropertyDescriptor pd in base.GetProperties(context, value, attributes))
+            {
+                // Per-axle rows end in their slot number, e.g. dDamping06; general rows have none.
+                string strRow = pd.Name.TrimEnd("0123456789".ToCharArray());
+                if (strRow == pd.Name)
+                    rows.Add(pd);
+                else
+                {
+                    int iSlot = int.Parse(pd.Name.Substring(strRow.Length));
+                    int iSlots = iNrOfAxles;
+                    if (strRow == "dWheelbase")
+                        iSlots = iNrOfAxles - 1;
+                    else if (strRow == "dElasticity" || strRow == "dDamping")
+                        iSlots = 2 * iNrOfAxles;
+                    if (iSlot <= iSlots)
+                        rows.Add(pd);
+                }
+            }
+            return rows;
         }
     }
 }
