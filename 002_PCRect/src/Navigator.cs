@@ -66,6 +66,20 @@ namespace PCRect
 			}
 		}
 
+		public MeshPoint[] MeshPoints
+		{
+			get
+			{
+				return m_meshPoints;
+			}
+			set
+			{
+				m_meshPoints = value;
+
+				return;
+			}
+		}
+
 		public MeshPoint GetMeshPointAt(int i)
 		{
 			// Throws if the index is outside the mesh point array or the array was never assigned.
