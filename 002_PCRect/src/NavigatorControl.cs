@@ -89,7 +89,7 @@ namespace PCRect
 			m_nciMeshPointItem = null;
 
 			iIndex = this.IndexFromPoint(e.Location);
-			if (iIndex < 0 || iIndex >= Items.Count)
+			if (iIndex < 0)
 				return;
 			nciItem = (NavigatorControlItem)Items[iIndex];
 			rcItem = this.GetItemRectangle(iIndex);
