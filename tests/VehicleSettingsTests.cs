@@ -64,6 +64,11 @@ public class VehicleSettingsTests : IDisposable
         foreach (string[] perAxle in new[] { Numbered("dWheelbase", 2), Numbered("dTrackwidth", 3),
             Numbered("dTireDiameter", 3), Numbered("dTireWidth", 3), Numbered("dElasticity", 6), Numbered("dDamping", 6) })
             Assert.Equal(perAxle, rows.Where(name => name.StartsWith(perAxle[0].Substring(0, perAxle[0].Length - 2))));
+
+        // Set from code before a grid is attached, as while loading vehicle data
+        CVehicleSettings loaded = new CVehicleSettings();
+        loaded.iNrOfAxles = 3;
+        Assert.Equal(3, loaded.m_iNrOfAxles);
     }
 
     [Theory]

@@ -46,7 +46,8 @@ namespace DaltaNor
             m_dSuspElasticityArr = new double[40];
             m_dSuspDampingArr = new double[40];
 
-            // The grid is attached after construction. Until then, setting iNrOfAxles fails.
+            // The grid is attached after construction. Until then, setting iNrOfAxles refreshes
+            // nothing.
             m_propertyGridParent = null;
         }
         /// <summary>
@@ -85,11 +86,9 @@ namespace DaltaNor
             set  
             { 
                 m_iNrOfAxles = value;
-                // The grid is refreshed after the axle count changes, so m_propertyGridParent must
-                // be assigned before this setter runs. Assigning the count from code while the
-                // field is still null, as the constructor leaves it, throws a
-                // NullReferenceException.
-                m_propertyGridParent.Refresh();
+                // The grid, once attached, is refreshed after the axle count changes.
+                if (m_propertyGridParent != null)
+                    m_propertyGridParent.Refresh();
             }
         }
 		[LocalizedDisplayName("Länge")]
