@@ -30,6 +30,7 @@ public class LanguageTests
             subItem = new ToolStripMenuItem("Breite");
             menuItem.DropDownItems.Add(subItem);
             MenuStrip menu = new MenuStrip();
+            menu.Items.Add(new ToolStripSeparator());
             menu.Items.Add(menuItem);
             imageButton = new ToolStripButton("Höhe") { DisplayStyle = ToolStripItemDisplayStyle.Image };
             ToolStrip toolStrip = new ToolStrip();

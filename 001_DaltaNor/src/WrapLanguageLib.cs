@@ -126,8 +126,9 @@ namespace DaltaNor
             for (int i = 0; i < menu.Items.Count; i++)
             {
 
-                // The cast requires every top-level item of the menu strip to be a
-                // ToolStripMenuItem; any other item type throws InvalidCastException.
+                // Separators, text boxes and other non-menu items at the top level are skipped.
+                if (!(menu.Items[i] is ToolStripMenuItem))
+                    continue;
                 menuItem = (ToolStripMenuItem)menu.Items[i];
                 sCtrlText = GetToolStripMenuItemText(menuItem);
                 if (sCtrlText != null)
