@@ -144,6 +144,11 @@ namespace PCRect
 				if (nciTemp.Form == childForm)
 				{
 					Items.RemoveAt(i);
+					// The remembered entry moves up with the entries below the removed one.
+					if (i < m_iPrevSelectedIndex)
+						m_iPrevSelectedIndex--;
+					else if (i == m_iPrevSelectedIndex)
+						m_iPrevSelectedIndex = -1;
 					break;
 				}
 			}
