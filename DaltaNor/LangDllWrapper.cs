@@ -67,7 +67,7 @@ namespace DaltaNor
         }
     }
 
-    class Module1
+    class NativeMethods
     {
         [DllImport("kernel32.dll")]
         public static extern bool FreeLibrary(IntPtr hModule);

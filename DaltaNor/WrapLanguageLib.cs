@@ -5,14 +5,12 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 
-using DaltaNor;
-
 namespace DaltaNor
 {
     public partial class LangDllWrapper
     {
         // Variables
-        static IntPtr m_hLangLib = (IntPtr)0;
+        static IntPtr m_hLangLib = IntPtr.Zero;
         static string m_strLangLib = null;
         // Original text -> its line number in the library and its translation
         static Dictionary<string, KeyValuePair<int, string>> m_texts = new Dictionary<string, KeyValuePair<int, string>>();
@@ -45,9 +43,9 @@ namespace DaltaNor
         /// </summary>
         public static void Free()
         {
-            if (m_hLangLib != (IntPtr)(int)0)
-                Module1.FreeLibrary(m_hLangLib);
-            m_hLangLib = (IntPtr)0;
+            if (m_hLangLib != IntPtr.Zero)
+                NativeMethods.FreeLibrary(m_hLangLib);
+            m_hLangLib = IntPtr.Zero;
             m_texts.Clear();
         }
         /// <summary>
