@@ -130,11 +130,9 @@ namespace DaltaNor
             if (destinationType == typeof(string)
                 && value.GetType() == typeof(double))
             {
-                double d = (double)value;
-                double p = d;
                 // ToString uses the current thread culture, not the culture argument; for example,
                 // 0.5 shows as "0,5 s" under a German culture.
-                return p.ToString() + " s";
+                return ((double)value).ToString() + " s";
             }
             // Other targets and non-double values are returned unchanged, without conversion.
             return value;
@@ -172,9 +170,7 @@ namespace DaltaNor
             if (destinationType == typeof(string)
                 && value.GetType() == typeof(double))
             {
-                double d = (double)value;
-                double p = (double)d;
-                return p.ToString();
+                return ((double)value).ToString();
             }
             return value;
         }
@@ -211,9 +207,7 @@ namespace DaltaNor
             if (destinationType == typeof(string)
                 && value.GetType() == typeof(double))
             {
-                double d = (double)value;
-                double p = d;
-                return p.ToString() + " m";
+                return ((double)value).ToString() + " m";
             }
             return value;
         }
@@ -250,9 +244,7 @@ namespace DaltaNor
             if (destinationType == typeof(string)
                 && value.GetType() == typeof(double))
             {
-                double d = (double)value;
-                double p = d;
-                return p.ToString() + " kg";
+                return ((double)value).ToString() + " kg";
             }
             return value;
         }
