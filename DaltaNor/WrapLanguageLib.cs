@@ -242,13 +242,9 @@ namespace DaltaNor
         {
             get
             {
-                string descr = null;
-
                 // Looked up on every read rather than cached, so each read reflects the currently
                 // loaded language.
-                descr = LangDllWrapper.NetReplaceLanguage(this.strKey);
-
-                return descr;
+                return LangDllWrapper.NetReplaceLanguage(this.strKey);
             }
         }
     }
@@ -268,28 +264,24 @@ namespace DaltaNor
         /// </summary>
         protected override string GetLocalizedString(string value)
         {
-            string descr = null;
-
-            descr = LangDllWrapper.NetReplaceLanguage(this.strKey);
-
-            return descr;
+            return LangDllWrapper.NetReplaceLanguage(this.strKey);
         }
     }
     [AttributeUsage(AttributeTargets.All)]
     public class LocalizedDisplayName : DisplayNameAttribute
     {
-        private string strKey = null;
+        private string strDisplayName = null;
 
         public LocalizedDisplayName(string key)
             : base()
         {
             // Translated once when the attribute is constructed; later reads return that text.
-            strKey = LangDllWrapper.NetReplaceLanguage(key);
+            strDisplayName = LangDllWrapper.NetReplaceLanguage(key);
         }
 
         public override string DisplayName
         {
-            get { return strKey; }
+            get { return strDisplayName; }
         }
     }
 }
