@@ -60,11 +60,10 @@ namespace DaltaNor
             BrowsableAttribute attrb = null;
 
             //get the attribute collections
-            AttributeCollection attrbCollection = 
-                TypeDescriptor.GetProperties(this)[0].Attributes;
             // The descriptor collection follows the type converter's ordering, so index 0 is
             // whatever property comes first there.
-            PropertyDescriptorCollection pdc = TypeDescriptor.GetProperties(this);
+            AttributeCollection attrbCollection = 
+                TypeDescriptor.GetProperties(this)[0].Attributes;
 
             attrb = attrbCollection[typeof(BrowsableAttribute)] as BrowsableAttribute;
             
