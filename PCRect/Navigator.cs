@@ -11,7 +11,7 @@ namespace PCRect
 
 		public int iNo;
 		public string strLabel;
-		public System.ValueType rcLocation;
+		public Rectangle rcLocation;
 		public bool bSet;
 	}
 
@@ -90,7 +90,7 @@ namespace PCRect
 	public partial class NavigatorControl : System.Windows.Forms.ListBox
 	{
 
-		private System.ValueType		m_imageSize;
+		private Size					m_imageSize;
 		private bool					m_bAllowDrag;
 		private int						m_iPrevSelectedIndex;
 		private int						m_iLabelsHeight;
@@ -102,7 +102,7 @@ namespace PCRect
 		/// </summary>
 		private System.ComponentModel.Container components = null;
 
-		public System.ValueType ImageSize
+		public Size ImageSize
 		{
 			get
 			{

@@ -34,7 +34,7 @@ namespace PCRect
 
 		protected override void OnMeasureItem(MeasureItemEventArgs e)
 		{
-			e.ItemHeight = ((Size)m_imageSize).Height + m_iLabelsHeight;
+			e.ItemHeight = m_imageSize.Height + m_iLabelsHeight;
 		}
 
 		protected override void OnDrawItem(DrawItemEventArgs e)
@@ -42,7 +42,6 @@ namespace PCRect
 			// Local declarations
 
 			NavigatorControlItem	nciItem;
-			Size					imageSize = (Size)m_imageSize;
 			Rectangle				rcPoint;
 
 			// Executable statements
@@ -54,16 +53,16 @@ namespace PCRect
 			// The background shows the selection colour on the selected entry.
 			e.DrawBackground();
 			if (nciItem.ItemImage != null)
-				e.Graphics.DrawImage(nciItem.ItemImage, e.Bounds.X, e.Bounds.Y, imageSize.Width, imageSize.Height);
+				e.Graphics.DrawImage(nciItem.ItemImage, e.Bounds.X, e.Bounds.Y, m_imageSize.Width, m_imageSize.Height);
 			TextRenderer.DrawText(e.Graphics, nciItem.Label, e.Font,
-				new Rectangle(e.Bounds.X, e.Bounds.Y + imageSize.Height, e.Bounds.Width, m_iLabelsHeight),
+				new Rectangle(e.Bounds.X, e.Bounds.Y + m_imageSize.Height, e.Bounds.Width, m_iLabelsHeight),
 				e.ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
 
 			// Mesh point rectangles lie on the image; a set point is filled.
 			if (nciItem.MeshPoints != null)
 				foreach (MeshPoint mp in nciItem.MeshPoints)
 				{
-					rcPoint = (Rectangle)mp.rcLocation;
+					rcPoint = mp.rcLocation;
 					rcPoint.Offset(e.Bounds.Location);
 					if (mp.bSet)
 						e.Graphics.FillRectangle(Brushes.Red, rcPoint);
@@ -96,7 +95,7 @@ namespace PCRect
 			if (nciItem.MeshPoints != null)
 				foreach (MeshPoint mp in nciItem.MeshPoints)
 				{
-					if (((Rectangle)mp.rcLocation).Contains(e.X - rcItem.X, e.Y - rcItem.Y))
+					if (mp.rcLocation.Contains(e.X - rcItem.X, e.Y - rcItem.Y))
 					{
 						m_mpSelectedMeshPoint = mp;
 						m_nciMeshPointItem = nciItem;
